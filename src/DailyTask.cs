@@ -12,7 +12,7 @@ public class DailyTask : MonoBehaviour
     public Text abouttxt;
     public GameObject[] aboutTask;
     /// <summary>
-    /// Rows are the languages picked by menu.lng (0 to 9); columns 0 to 4 are task names picked by
+    /// Rows are the languages picked by teach.lng (0 to 9); columns 0 to 4 are task names picked by
     /// intcs.idTask, 5 to 8 are the labels.
     /// </summary>
     public string[,] Words = new string[10, 9];
@@ -22,21 +22,21 @@ public class DailyTask : MonoBehaviour
         string word;
         // With intcs.summa false the goal counts within one game (column 6), otherwise as a total
         // (column 5).
-        if (intcs.summa == false) { word = Words[menu.lng,6]; } else { word = Words[menu.lng, 5]; }
-        tasktxt.text = word + " " + Words[menu.lng, intcs.idTask];
+        if (intcs.summa == false) { word = Words[teach.lng,6]; } else { word = Words[teach.lng, 5]; }
+        tasktxt.text = word + " " + Words[teach.lng, intcs.idTask];
         // The goal line appends intcs.MaxSum, so a goal of 50 reads as the chosen label, then the
         // task name, then "50".
-        tasksumtxt.text = word + " " + Words[menu.lng, intcs.idTask] + " " + intcs.MaxSum;
+        tasksumtxt.text = word + " " + Words[teach.lng, intcs.idTask] + " " + intcs.MaxSum;
     }
 
     void Update()
     {
         // Once intcs.zapDay is set the progress counter is replaced by the "done" label (column
         // 7).
-        if (intcs.zapDay==false) { sumtxt.text = "" + intcs.sum + " / " + intcs.MaxSum; } else { sumtxt.text = "" + Words[menu.lng, 7]; }
+        if (intcs.zapDay==false) { sumtxt.text = "" + intcs.sum + " / " + intcs.MaxSum; } else { sumtxt.text = "" + Words[teach.lng, 7]; }
         // Shows the seven-day streak count, for example "3 / 7".
         numberdaytxt.text = intcs.zapTask + " / 7";
-        abouttxt.text = "" + Words[menu.lng, 8];
+        abouttxt.text = "" + Words[teach.lng, 8];
     }
 
     /// <summary>
