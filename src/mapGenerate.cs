@@ -483,18 +483,16 @@ public class mapGenerate : MonoBehaviour
                         int randfence = Random.Range(0, 2);
                         if (randfence == 0)
                         {
-                            // Off-road wide fences always use z = 70 in every case, so the
-                            // two-fence case stacks both at the same spot.
                             GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70), Quaternion.identity);
                         }
                         else
                         {
-                            GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70), Quaternion.identity);
+                            GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, -70), Quaternion.identity);
                         }
                     }
                     else
                     {
-                        GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70), Quaternion.identity);
+                        GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, -70), Quaternion.identity);
                         GameObject Fence2 = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70), Quaternion.identity);
                     }
                 }
