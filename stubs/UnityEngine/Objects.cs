@@ -36,7 +36,8 @@ namespace UnityEngine
         {
             GameObject gameObject = (GameObject)obj;
             GameObject.live.Remove(gameObject);
-            foreach (Transform child in gameObject.transform.children)
+            gameObject.transform.SetParent(null);
+            foreach (Transform child in gameObject.transform.children.ToList())
                 Destroy(child.gameObject);
         }
 
@@ -154,6 +155,8 @@ namespace UnityEngine
         {
             get { return parent == null ? localPosition : parent.position + localPosition; }
         }
+
+        public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index)
         {
