@@ -116,7 +116,6 @@ public static class Example
         box.money = new GameObject("money").AddComponent<Text>();
         box.duplicatetxt = new GameObject("duplicatetxt").AddComponent<Text>();
         box.zvuk = new[] { new AudioClip() };
-        box.gameObject.SendMessage("Start");
         return box;
     }
 
@@ -262,9 +261,10 @@ public static class Example
 
         Console.WriteLine("== Menu scene: prize box");
         OpenBOXES box = PrizeBox();
+        box.gameObject.SendMessage("Start");
         box.ConteinerGo();
         box.Update();
-        Console.WriteLine("open with " + box.money.text + " coins: lid opened " + (box.transform.childCount > 1));
+        Console.WriteLine("open with " + box.money.text + " coins: car shown " + (box.transform.childCount > 1));
         intcs.mileCoin = new SecureInt(250);
         box.ConteinerGo();
         box.Update();
@@ -281,7 +281,7 @@ public static class Example
     /// <summary>
     /// Drags the content near a car's panel, lets go, and lets it settle.
     /// </summary>
-    static void Scroll(SnapScrolling garage, int car)
+    public static void Scroll(SnapScrolling garage, int car)
     {
         RectTransform content = garage.GetComponent<RectTransform>();
         garage.Scrolling(true);
