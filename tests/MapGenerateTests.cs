@@ -23,8 +23,13 @@ public class MapGenerateTests : SceneTest
         return g.name.Replace("(Clone)", "");
     }
 
-    List<GameObject> Trigger(string tag)
+    /// <summary>
+    /// A trigger of that tag on that surface, the width flag matching the tag.
+    /// </summary>
+    List<GameObject> Trigger(string tag, bool offroad)
     {
+        mapGenerate.offroad = offroad;
+        mapGenerate.big = tag == "bigroad";
         return Example.Trigger(car, Example.Tagged(tag));
     }
 
@@ -39,9 +44,7 @@ public class MapGenerateTests : SceneTest
 
         for (int count = 2; count <= 3; count++)
         {
-            mapGenerate.offroad = false;
-            mapGenerate.big = false;
-            List<GameObject> placed = Trigger("road");
+            List<GameObject> placed = Trigger("road", false);
             GameObject piece = Assert.Single(placed, IsPiece);
             Assert.Equal(count * 240, piece.transform.localPosition.x);
             Assert.Contains(placed, g => g.name.StartsWith("end") && g.transform.localPosition.z == 228);
@@ -57,9 +60,7 @@ public class MapGenerateTests : SceneTest
         List<GameObject> scenery = new List<GameObject>();
         for (int i = 0; i < 20; i++)
         {
-            mapGenerate.offroad = false;
-            mapGenerate.big = true;
-            List<GameObject> placed = Trigger("bigroad");
+            List<GameObject> placed = Trigger("bigroad", false);
             Assert.Equal((i + 2) * 240, Assert.Single(placed, IsPiece).transform.localPosition.x);
             Assert.Contains(Name(placed.Single(IsPiece)), new[] { "bigroad0", "bigroad1", "transitionSize4", "transitionSize5", "transitionRoad2", "transitionRoad3" });
             scenery.AddRange(placed.Where(g => g.name.StartsWith("tree") || g.name.StartsWith("fence")));
@@ -92,7 +93,7 @@ public class MapGenerateTests : SceneTest
         {
             string tag = mapGenerate.big ? "bigroad" : "road";
             bool offroad = mapGenerate.offroad, big = mapGenerate.big;
-            List<GameObject> placed = Trigger(tag);
+            List<GameObject> placed = Trigger(tag, offroad);
             string piece = Name(Assert.Single(placed, IsPiece));
             Assert.Equal(count * 240, placed.Single(IsPiece).transform.localPosition.x);
             Assert.Contains(piece, Allowed(tag, offroad));
@@ -111,9 +112,7 @@ public class MapGenerateTests : SceneTest
         HashSet<string> cases = new HashSet<string>();
         for (int i = 0; i < 400; i++)
         {
-            mapGenerate.offroad = true;
-            mapGenerate.big = true;
-            float[] fences = Trigger("bigroad").Where(g => g.name.StartsWith("fence"))
+            float[] fences = Trigger("bigroad", true).Where(g => g.name.StartsWith("fence"))
                 .Select(g => g.transform.localPosition.z).OrderBy(z => z).ToArray();
             if (fences.Length > 0)
                 cases.Add(string.Join(",", fences));
@@ -131,9 +130,7 @@ public class MapGenerateTests : SceneTest
             List<string> trees = new List<string>();
             for (int i = 0; i < 20; i++)
             {
-                mapGenerate.offroad = false;
-                mapGenerate.big = false;
-                trees.AddRange(Trigger("road").Where(g => g.name.StartsWith("tree")).Select(Name));
+                trees.AddRange(Trigger("road", false).Where(g => g.name.StartsWith("tree")).Select(Name));
             }
             Assert.NotEmpty(trees);
             Assert.All(trees, t => Assert.InRange(t[4] - '0', season == 0 ? 3 : 0, season == 0 ? 6 : 3));

@@ -1,22 +1,19 @@
 // Stand-in for the Unity engine's components and assets that the game's scripts use (Animator,
 // audio, rendering, meshes, colliders, particles, UI Text and ScrollRect). Unity renders, plays
 // sound and runs physics; here each only holds the values the scripts set and read.
-using System.Collections.Generic;
-
 namespace UnityEngine
 {
+    /// <summary>
+    /// Nothing is animated here: the triggers change nothing.
+    /// </summary>
     public class Animator : Component
     {
-        readonly HashSet<string> triggers = new HashSet<string>();
-
         public void SetTrigger(string name)
         {
-            triggers.Add(name);
         }
 
         public void ResetTrigger(string name)
         {
-            triggers.Remove(name);
         }
     }
 
