@@ -253,8 +253,8 @@ public static class Example
         Scroll(garage, 0);
         garage.SelectCar();
         Console.WriteLine("select car 0: selected car " + menu.selectedCarID + ", menu shown " + garage.menuobj[0].activeSelf);
-        Scroll(garage, 6);
         intcs.zapTask = 7;
+        Scroll(garage, 6);
         Scroll(garage, 4);
         garage.getfreecar();
         Console.WriteLine("free car: car 4 owned " + menu.availableCar[4] + ", streak " + intcs.zapTask);

@@ -142,6 +142,10 @@ pansPos[selectedPanID].x, snapSpeed * Time.fixedDeltaTime);
                 {
 					freecar.SetActive(true);
 				}
+				else
+				{
+					freecar.SetActive(false);
+				}
             }
             else
             {

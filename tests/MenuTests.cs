@@ -182,5 +182,9 @@ public class SnapScrollingTests : SceneTest
         Assert.Equal(1, menu.availableCar[4]);
         Assert.Equal(1, intcs.zapTask);
         Assert.False(garage.freecar.activeSelf);
+        intcs.zapTask = 7;
+        Example.Scroll(garage, 6);
+        Assert.True(garage.buybttn[0].activeSelf);
+        Assert.False(garage.freecar.activeSelf);
     }
 }
