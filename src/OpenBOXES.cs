@@ -15,7 +15,7 @@ public class OpenBOXES : MonoBehaviour
 	public GameObject[] cars;
 	public GameObject duplicatepnl;
 	public string[] nameCar;
-	GameObject objname;
+	GameObject wonCar;
 	public GameObject[] menuSet;
 	public Text carnametxt;
 
@@ -46,7 +46,7 @@ public class OpenBOXES : MonoBehaviour
 		intcs.mileCoin += new SecureInt(50);
 		duplicatepnl.SetActive(false);
 		bttn[1].SetActive(false);
-		Destroy(objname);
+		Destroy(wonCar);
 		bttn[0].SetActive(true);
 		anim.ResetTrigger("open");
 		anim.SetTrigger("stay");
@@ -63,7 +63,7 @@ public class OpenBOXES : MonoBehaviour
 		}
 		bttn[2].SetActive(false);
 		carnametxt.text = "";
-		Destroy(objname);
+		Destroy(wonCar);
 		bttn[0].SetActive(true);
 		anim.ResetTrigger("open");
 		anim.SetTrigger("stay");
@@ -105,17 +105,17 @@ public class OpenBOXES : MonoBehaviour
 				carWin--;
             }
         }
-		objname = Instantiate(cars[carWin], transform, false);
-		objname.transform.localScale = new Vector3(10, 10, 10);
-		objname.transform.localRotation = Quaternion.Euler(new Vector3(0, 215, 0));
-		objname.transform.localPosition = new Vector3(359, -476, 239);
+		wonCar = Instantiate(cars[carWin], transform, false);
+		wonCar.transform.localScale = new Vector3(10, 10, 10);
+		wonCar.transform.localRotation = Quaternion.Euler(new Vector3(0, 215, 0));
+		wonCar.transform.localPosition = new Vector3(359, -476, 239);
 		anim.SetTrigger("open");
 		yield return new WaitForSeconds(1.5f);
 		float speed = 0.25f;
 		// 20 steps of 0.25 move the car 5 units forward over at least 0.2 s.
 		for (int i = 0; i < 20; i++)
 		{
-			objname.transform.Translate(Vector3.forward * speed);
+			wonCar.transform.Translate(Vector3.forward * speed);
 			yield return new WaitForSeconds(0.01f);
 		}
 		// An availableCar value of 1 means owned, so the car counts as a duplicate. A value of 0
