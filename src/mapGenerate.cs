@@ -171,8 +171,8 @@ public class mapGenerate : MonoBehaviour
                     // fences on both sides. Paved roads use fence[1] and off-road uses fence[0].
                     if (randFence == 0)
                     {
-                        int randfence = Random.Range(0, 2);
-                        if (randfence == 0)
+                        int fenceSide = Random.Range(0, 2);
+                        if (fenceSide == 0)
                         {
                             GameObject Fence = Instantiate(fence[1], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 33.4f), Quaternion.identity);
                             // A one-sided fence may add a centre obstacle at z = -1: obstacle[0]
@@ -201,8 +201,8 @@ public class mapGenerate : MonoBehaviour
                 {
                     if (randFence == 0)
                     {
-                        int randfence = Random.Range(0, 2);
-                        if (randfence == 0)
+                        int fenceSide = Random.Range(0, 2);
+                        if (fenceSide == 0)
                         {
                             GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 33.4f), Quaternion.identity);
                         }
@@ -450,8 +450,8 @@ public class mapGenerate : MonoBehaviour
                 {
                     if (randFence == 0)
                     {
-                        int randfence = Random.Range(0, 2);
-                        if (randfence == 0)
+                        int fenceSide = Random.Range(0, 2);
+                        if (fenceSide == 0)
                         {
                             // Wide-road fences stand at |z| 70. A fence on one side may add a
                             // centre-side obstacle on that same half at a random z.
@@ -480,8 +480,8 @@ public class mapGenerate : MonoBehaviour
                 {
                     if (randFence == 0)
                     {
-                        int randfence = Random.Range(0, 2);
-                        if (randfence == 0)
+                        int fenceSide = Random.Range(0, 2);
+                        if (fenceSide == 0)
                         {
                             GameObject Fence = Instantiate(fence[0], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70), Quaternion.identity);
                         }
