@@ -1,6 +1,6 @@
 // Stand-ins for the types of the Google Play Games plugin and the Play services API that the
-// plugin files in src/ name but the first commit does not hold: empty declarations, so those
-// files compile. No job of the game calls them.
+// plugin files in src/ name: empty declarations, so those files compile. No script of the game
+// calls them.
 namespace GooglePlayGames
 {
     public class TokenClient
