@@ -179,7 +179,7 @@ public class mapGenerate : MonoBehaviour
                             // with the +z fence and obstacle[1] with the -z fence.
                             if (randObstacle == 0)
                             {
-                                GameObject dbos = Instantiate(obstacle[0], new Vector3(gameObject.transform.position.x + Random.Range(370, 430), 3.40000f, -1), Quaternion.identity);
+                                GameObject obs = Instantiate(obstacle[0], new Vector3(gameObject.transform.position.x + Random.Range(370, 430), 3.40000f, -1), Quaternion.identity);
                             }
                         }
                         else
@@ -187,7 +187,7 @@ public class mapGenerate : MonoBehaviour
                             GameObject Fence = Instantiate(fence[1], new Vector3(gameObject.transform.position.x + 402, 3.40000f, -33.4f), Quaternion.identity);
                             if (randObstacle == 0)
                             {
-                                GameObject dbos = Instantiate(obstacle[1], new Vector3(gameObject.transform.position.x + Random.Range(370, 430), 3.40000f, -1), Quaternion.identity);
+                                GameObject obs = Instantiate(obstacle[1], new Vector3(gameObject.transform.position.x + Random.Range(370, 430), 3.40000f, -1), Quaternion.identity);
                             }
                         }
                     }
@@ -283,7 +283,7 @@ public class mapGenerate : MonoBehaviour
                     else
                     {
                         Quaternion rotObs = Quaternion.Euler(new Vector3(0, -90, 0));
-                        GameObject dobs = Instantiate(obstacle[Random.Range(4, 6)], new Vector3(gameObject.transform.position.x + Random.Range(350f, 480f), 3.40000f, -18), rotObs);
+                        GameObject obs = Instantiate(obstacle[Random.Range(4, 6)], new Vector3(gameObject.transform.position.x + Random.Range(350f, 480f), 3.40000f, -18), rotObs);
                     }
                 }
             }
@@ -319,7 +319,7 @@ public class mapGenerate : MonoBehaviour
                     else
                     {
                         Quaternion rotObs = Quaternion.Euler(new Vector3(0, -90, 0));
-                        GameObject dobs = Instantiate(obstacle[Random.Range(4, 6)], new Vector3(gameObject.transform.position.x + Random.Range(350f, 480f), 3.40000f, 18), rotObs);
+                        GameObject obs = Instantiate(obstacle[Random.Range(4, 6)], new Vector3(gameObject.transform.position.x + Random.Range(350f, 480f), 3.40000f, 18), rotObs);
                     }
                 }
             }
@@ -457,7 +457,7 @@ public class mapGenerate : MonoBehaviour
                             GameObject Fence = Instantiate(fence[1], new Vector3(gameObject.transform.position.x + 402, 3.40000f, 70f), Quaternion.identity);
                             if (randObstacle == 0)
                             {
-                                GameObject dbos = Instantiate(obstacle[1], new Vector3(gameObject.transform.position.x + Random.Range(380f, 420f), 3.40000f, Random.Range(4f, 30f)), Quaternion.identity);
+                                GameObject obs = Instantiate(obstacle[1], new Vector3(gameObject.transform.position.x + Random.Range(380f, 420f), 3.40000f, Random.Range(4f, 30f)), Quaternion.identity);
                             }
                         }
                         else
@@ -465,7 +465,7 @@ public class mapGenerate : MonoBehaviour
                             GameObject Fence = Instantiate(fence[1], new Vector3(gameObject.transform.position.x + 402, 3.40000f, -70), Quaternion.identity);
                             if (randObstacle == 0)
                             {
-                                GameObject dbos = Instantiate(obstacle[0], new Vector3(gameObject.transform.position.x + Random.Range(380f, 420f), 3.40000f, Random.Range(-30f, -5f)), Quaternion.identity);
+                                GameObject obs = Instantiate(obstacle[0], new Vector3(gameObject.transform.position.x + Random.Range(380f, 420f), 3.40000f, Random.Range(-30f, -5f)), Quaternion.identity);
                             }
                         }
                     }
