@@ -7,8 +7,8 @@ using UnityEngine.UI;
 /// </summary>
 public class SnapScrolling : MonoBehaviour
 {
-	[Range(0, 20)] public float snapSpeed;
-	[Range(0, 1000)] public int panOffset;
+	[RangeAttribute(0, 20)] public float snapSpeed;
+	[RangeAttribute(0, 1000)] public int panOffset;
 	[Header("Other Objects")]
 	public GameObject[] panPrefab;
 	[SerializeField] public GameObject[] instPan;

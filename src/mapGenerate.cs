@@ -239,8 +239,9 @@ public class mapGenerate : MonoBehaviour
                 int objtype = Random.Range(0, 2);
                 if (objtype == 0)
                 {
-                    // allobj[4] is placed only on paved roads, so objtype 1 off-road places
-                    // nothing.
+                    // Unlike the other blocks, this is not guarded by randmap, so objects can be
+                    // placed next to transition pieces. allobj[4] is placed only on paved roads.
+                    // objtype 1 off-road places nothing.
                     GameObject Objall = Instantiate(allobj[Random.Range(0, 4)], new Vector3(gameObject.transform.position.x + Random.Range(370f, 450f), 3.40000f, zcor[1]), Quaternion.identity);
                 }
                 if (objtype == 1 && offroad == false)
